@@ -1,0 +1,7 @@
+// Stands in for Unity, which does not run here.
+namespace UnityEngine.UI;
+
+public class Text : Component
+{
+    public string text;
+}
