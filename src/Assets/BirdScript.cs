@@ -27,7 +27,7 @@ public class birdScript : MonoBehaviour
 
         if (Input.GetKeyDown(KeyCode.Escape) && alive)
         {
-            manager.pauseGame(); ;
+            manager.pauseGame();
             alive = false;
 
         }
