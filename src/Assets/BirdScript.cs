@@ -33,7 +33,7 @@ public class birdScript : MonoBehaviour
         }
     }
 
-    void OnCollisionEnter2D(UnityEngine.Collision2D collision)
+    void OnCollisionEnter2D(Collision2D collision)
     {
         manager.gameOver();
         alive = false;
